@@ -1,0 +1,6 @@
+using System;
+
+namespace Calbevex.IDConfigTool
+{
+    internal delegate void PaneNodeEventHandler(Object sender, PaneNodeEventArgs e);
+}

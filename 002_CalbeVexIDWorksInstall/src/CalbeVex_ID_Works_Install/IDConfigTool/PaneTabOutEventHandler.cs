@@ -1,0 +1,6 @@
+using System;
+
+namespace Calbevex.IDConfigTool
+{
+    public delegate void PaneTabOutHandler(Object sender, PaneTabOutEventArgs e);
+}
