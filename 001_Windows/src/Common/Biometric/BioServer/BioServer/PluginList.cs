@@ -349,6 +349,7 @@ namespace Calbevex.IDWorks.BioServer
                         {
                             p += Path.DirectorySeparatorChar;
                         }
+                        p += pluginName;
                     }
                     else
                     {
