@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
 
@@ -40,6 +41,29 @@ namespace IDWorks.Tests
         public string LegacyFolder
         {
             get { return Path.Combine(Root, "base", "bin", "configs"); }
+        }
+
+        public string Sample
+        {
+            get { return Path.Combine(Root, "left.sample"); }
+        }
+
+        // The FileSensor stand-in as the installer lays it out: its dll in the plugins folder, or in location when one
+        // is given, and a plugin file with two configurations whose "finger" is Sample.
+        public void InstallFileSensor(string location)
+        {
+            string folder = location ?? Path.Combine(Root, "base", "bin", "plugins", "FileSensor");
+            Directory.CreateDirectory(folder);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FileSensor.dll"), Path.Combine(folder, "FileSensor.dll"));
+            File.WriteAllText(Sample, "left index finger");
+            File.WriteAllText(Path.Combine(ConfigFolder, "FileSensor.xml"), PluginXml("FileSensor", "Stubs.FileSensor", location,
+                ConfigXml("Left", Sample, "enable", "enable", "enable"),
+                ConfigXml("Right", Sample, "disable", "enable", "disable")));
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
         }
 
         public static string NewFolder()
