@@ -1,0 +1,8 @@
+using System;
+
+namespace Calbevex.IDConfigTool
+{
+    public class PaneTabOutEventArgs : EventArgs
+    {
+    }
+}
