@@ -73,11 +73,16 @@ namespace IDWorks.Tests
         public void LegacyPluginFilesAreCopiedWithoutReplacingNewOnes()
         {
             Layout layout = new Layout();
-            File.WriteAllText(Path.Combine(layout.LegacyFolder, "Old.xml"), Layout.PluginXml("Old", "Stubs.Old", null));
-            File.WriteAllText(Path.Combine(layout.LegacyFolder, "Scanner.xml"), Layout.PluginXml("LegacyScanner", "Stubs.Scanner", null));
             File.WriteAllText(Path.Combine(layout.ConfigFolder, "Scanner.xml"), Layout.PluginXml("Scanner", "Stubs.Scanner", null));
 
+            // A fresh install has no legacy folder.
+            Directory.Delete(layout.LegacyFolder);
             PluginInfo[] plugins;
+            Assert.Equal(1, new PluginList().GetPluginList(out plugins));
+
+            Directory.CreateDirectory(layout.LegacyFolder);
+            File.WriteAllText(Path.Combine(layout.LegacyFolder, "Old.xml"), Layout.PluginXml("Old", "Stubs.Old", null));
+            File.WriteAllText(Path.Combine(layout.LegacyFolder, "Scanner.xml"), Layout.PluginXml("LegacyScanner", "Stubs.Scanner", null));
             Assert.Equal(2, new PluginList().GetPluginList(out plugins));
             Assert.Equal(new[] { "Old", "Scanner" }, plugins.Select(p => p.plugName).OrderBy(n => n).ToArray());
             Assert.True(File.Exists(Path.Combine(layout.ConfigFolder, "Old.xml")));

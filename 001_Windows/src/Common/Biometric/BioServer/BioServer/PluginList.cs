@@ -659,7 +659,7 @@ namespace Calbevex.IDWorks.BioServer
         {
             string legacyConfigFolder = getLegacyBioServerPluginConfigFolder();
 
-            if (string.IsNullOrEmpty(legacyConfigFolder))
+            if (string.IsNullOrEmpty(legacyConfigFolder) || !Directory.Exists(legacyConfigFolder))
             {
                 return;
             }
