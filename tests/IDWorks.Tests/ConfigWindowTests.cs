@@ -48,6 +48,16 @@ namespace IDWorks.Tests
                 Assert.DoesNotContain("Config 1", File.ReadAllText(pluginFile));
                 Assert.Equal(new object[] { "Left", "Right" }, configs.Items.Cast<object>());
             }
+
+            // The first configuration of a device that has none yet.
+            File.WriteAllText(pluginFile, Layout.PluginXml("FileSensor", "Stubs.FileSensor", null));
+            using (ConfigWindow window = new ConfigWindow(new PluginList()))
+            {
+                window.Show();
+                Layout.Find<Button>(window, "buttonAdd").PerformClick();
+                Assert.Contains("<configname>Config 1</configname>", File.ReadAllText(pluginFile));
+                Assert.Equal("Config 1", Layout.Find<ListBox>(window, "lboxConfigs").SelectedItem);
+            }
         }
 
         [Fact]

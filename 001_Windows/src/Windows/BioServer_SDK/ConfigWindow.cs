@@ -350,7 +350,7 @@ namespace Calbevex.IDWorks.BioServer
             ConfigInfo    localConfigInfo;
             IDcBiometricServerPlugin  dev;
             
-            rc = GetListboxSelections(out localPluginInfo, out localConfigInfo);
+            rc = GetListboxSelections(out localPluginInfo, out localConfigInfo) || null != localPluginInfo.plugName;
             if (rc)
             {
                 PluginListResult result = m_pluginList.LoadPluginInterface(localPluginInfo.plugName, out dev);
@@ -359,7 +359,7 @@ namespace Calbevex.IDWorks.BioServer
                     ConfigInfo[] configInfo;
                     int          configCount = m_pluginList.GetConfigList(localPluginInfo.plugName, out configInfo);
 
-                    if (0 < configCount)
+                    if (0 <= configCount)
                     {
                         // 
                         // Call the AddConfig entry point in the plugin to do
@@ -543,7 +543,7 @@ namespace Calbevex.IDWorks.BioServer
             ConfigInfo    localConfigInfo;
             IDcBiometricServerPlugin  dev;
 
-            rc = GetListboxSelections(out localPluginInfo, out localConfigInfo);
+            rc = GetListboxSelections(out localPluginInfo, out localConfigInfo) || null != localPluginInfo.plugName;
             if (rc)
             {
                 PluginListResult result = m_pluginList.LoadPluginInterface(localPluginInfo.plugName, out dev);
@@ -552,7 +552,7 @@ namespace Calbevex.IDWorks.BioServer
                     ConfigInfo[] configInfo;
                     int configCount = m_pluginList.GetConfigList(localPluginInfo.plugName, out configInfo);
 
-                    if (0 < configCount)
+                    if (0 <= configCount)
                     {
                         // 
                         // Call the ImportConfig entry point in the plugin to

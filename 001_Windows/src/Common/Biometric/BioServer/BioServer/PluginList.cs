@@ -231,6 +231,7 @@ namespace Calbevex.IDWorks.BioServer
                 {
                     // Got the plugin
                     iCount = 0;
+                    configInfoArray = new Plugin.ConfigInfo[0];
                     XmlNodeList currentNodeList = m_docsArray[iPlug].GetElementsByTagName("config");
 
                     if (currentNodeList.Count != 0)
