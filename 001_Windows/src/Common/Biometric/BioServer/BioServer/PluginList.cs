@@ -84,7 +84,7 @@ namespace Calbevex.IDWorks.BioServer
                         xmlDoc.Load(fi.FullName);
                         XmlNodeList list = xmlDoc.GetElementsByTagName("plugname");
 
-                        if (list.Count != 0)
+                        if (list.Count != 0 && xmlDoc.GetElementsByTagName("biopluginconfig").Count != 0)
                         {
                             m_docsArray[j] = xmlDoc;
                             m_validXmlFiles[j] = fi.FullName;
