@@ -104,8 +104,9 @@ namespace Calbevex.IDWorks.BioServer
                         MessageBox.Show(err, "Biometric Server Error", 
                             MessageBoxButtons.OK, MessageBoxIcon.Error); 
                     }
-                    catch 
+                    catch (Exception e)
                     {
+                        Trace.WriteLine(string.Format("Biometric plug-in configuration file <{0}> could not be read: {1}", fi.FullName, e.Message));
                     }
                 }
                 m_validDocCount = j;
