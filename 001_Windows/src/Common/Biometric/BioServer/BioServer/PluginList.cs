@@ -468,7 +468,12 @@ namespace Calbevex.IDWorks.BioServer
             
         public int SaveConfig(string pluginName, Plugin.ConfigInfo configInfo)
         {   
-            int r = 1;
+            int r = -1;
+
+            if (!Initialize())
+            {
+                return r;
+            }
 
             string name = "biopluginconfig[plugname =" + ToXPathLiteral(pluginName) + "]";
 
@@ -539,6 +544,7 @@ namespace Calbevex.IDWorks.BioServer
                     }
 
                     m_docsArray[curdoc].Save(m_validXmlFiles[curdoc]);
+                    r = 1;
                     break;
                 }
             }
@@ -548,7 +554,12 @@ namespace Calbevex.IDWorks.BioServer
 
         public int DeleteConfig(string pluginName, Plugin.ConfigInfo configInfo)
         {   
-            int r = 1;
+            int r = -1;
+
+            if (!Initialize())
+            {
+                return r;
+            }
 
             string name = "biopluginconfig[plugname =" + ToXPathLiteral(pluginName) + "]";
 
@@ -587,6 +598,7 @@ namespace Calbevex.IDWorks.BioServer
                         }
                     }
                     m_docsArray[curdoc].Save(m_validXmlFiles[curdoc]);
+                    r = 1;
                     break;
                 }
             }
