@@ -616,6 +616,7 @@ namespace Calbevex.IDWorks.BioServer
         {
             RegistryKey rk = Registry.LocalMachine.OpenSubKey(IDWorksDirectoriesRegistryKeyPath);
             string basePath = (string) rk.GetValue("base");
+            rk.Close();
 
             basePath = Path.Combine(basePath, "bin");
             string pluginFolder = Path.Combine(basePath, "plugins");
@@ -635,6 +636,7 @@ namespace Calbevex.IDWorks.BioServer
             RegistryKey rk = Registry.LocalMachine.OpenSubKey
                 (IDWorksDirectoriesRegistryKeyPath);
             string basePath = (string)rk.GetValue("configs");
+            rk.Close();
 
             if (!string.IsNullOrEmpty(basePath))
                 pluginConfigFolder = Path.Combine(basePath, "BiometricServer");
@@ -653,6 +655,7 @@ namespace Calbevex.IDWorks.BioServer
             RegistryKey rk = Registry.LocalMachine.OpenSubKey
                 (IDWorksDirectoriesRegistryKeyPath);
             string basePath = (string) rk.GetValue("base");
+            rk.Close();
 
             if (!string.IsNullOrEmpty(basePath))
             {
