@@ -396,7 +396,7 @@ namespace Calbevex.IDWorks.BioServer
             IDcBiometricServerPlugin dev;
             
             rc = GetListboxSelections(out localPluginInfo, out localConfigInfo);
-            if (rc)
+            if (rc && localConfigInfo.enableEdit)
             {
                 PluginListResult result = m_pluginList.LoadPluginInterface(localPluginInfo.plugName, out dev);
                 if (PluginListResult.Success == result)
