@@ -185,6 +185,7 @@ namespace Calbevex.IDConfigTool
 				if (colorKey !=null)
 				{
 					Object keyResult = colorKey.GetValue(sValName);
+					colorKey.Close();
 					if (keyResult !=null)
 					{
 						sVal = (string)keyResult;
@@ -221,6 +222,7 @@ namespace Calbevex.IDConfigTool
 				if (colorKey !=null)
 				{
 					Object keyResult = colorKey.GetValue(sValName);
+					colorKey.Close();
 					if (keyResult !=null)
 					{
 						lVal = Convert.ToUInt64(keyResult); 
@@ -253,6 +255,7 @@ namespace Calbevex.IDConfigTool
 			if (colorKey !=null)
 			{
 				Object keyResult = colorKey.GetValue(sVal);
+				colorKey.Close();
 				if (keyResult !=null)
 				{
 					sValData = (string)keyResult; 
@@ -283,6 +286,7 @@ namespace Calbevex.IDConfigTool
 			if (colorKey !=null)
 			{
 				Object keyResult = colorKey.GetValue(sVal);
+				colorKey.Close();
 				if (keyResult !=null)
 				{
 					lValData = Convert.ToUInt64(keyResult); 
@@ -317,6 +321,7 @@ namespace Calbevex.IDConfigTool
 				if (colorKey !=null)
 				{
 					colorKey.SetValue(sValName, sVal);
+					colorKey.Close();
 					ret_code = true;
 				}
 				else
@@ -344,6 +349,7 @@ namespace Calbevex.IDConfigTool
 				if (colorKey !=null)
 				{
 					colorKey.SetValue(sValName, lVal);
+					colorKey.Close();
 					ret_code = true;
 				}
 				else
@@ -368,6 +374,7 @@ namespace Calbevex.IDConfigTool
 			if (colorKey !=null)
 			{
 				colorKey.SetValue(sVal, sValData); 
+				colorKey.Close();
 				ret_code = true;
 			}
 			else
@@ -392,6 +399,7 @@ namespace Calbevex.IDConfigTool
 			if (colorKey !=null)
 			{
 				colorKey.SetValue(sVal, lValData); 
+				colorKey.Close();
 				ret_code = true;
 			}
 			else
@@ -414,8 +422,10 @@ namespace Calbevex.IDConfigTool
 			{
 				try
 				{
-					RegistryKey colorKey = hive.CreateSubKey(hKey);
-					colorKey.DeleteValue(sValName);					
+					using (RegistryKey colorKey = hive.CreateSubKey(hKey))
+					{
+						colorKey.DeleteValue(sValName);
+					}
 					ret_code = true;
 				}
 				catch
@@ -439,8 +449,10 @@ namespace Calbevex.IDConfigTool
 
 			try
 			{
-				RegistryKey colorKey = hive.CreateSubKey(sValKey);
-				colorKey.DeleteValue(sValName);					
+				using (RegistryKey colorKey = hive.CreateSubKey(sValKey))
+				{
+					colorKey.DeleteValue(sValName);
+				}
 				ret_code = true;
 			}
 			catch(Exception e)
