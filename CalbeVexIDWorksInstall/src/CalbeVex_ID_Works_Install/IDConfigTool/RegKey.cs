@@ -181,11 +181,11 @@ namespace Calbevex.IDConfigTool
 
 			if (ret_code)
 			{
-				RegistryKey colorKey = hive.OpenSubKey(hKey);
-				if (colorKey !=null)
+				RegistryKey subKey = hive.OpenSubKey(hKey);
+				if (subKey !=null)
 				{
-					Object keyResult = colorKey.GetValue(sValName);
-					colorKey.Close();
+					Object keyResult = subKey.GetValue(sValName);
+					subKey.Close();
 					if (keyResult !=null)
 					{
 						sVal = (string)keyResult;
@@ -218,11 +218,11 @@ namespace Calbevex.IDConfigTool
 
 			if (ret_code)
 			{
-				RegistryKey colorKey = hive.OpenSubKey(hKey);
-				if (colorKey !=null)
+				RegistryKey subKey = hive.OpenSubKey(hKey);
+				if (subKey !=null)
 				{
-					Object keyResult = colorKey.GetValue(sValName);
-					colorKey.Close();
+					Object keyResult = subKey.GetValue(sValName);
+					subKey.Close();
 					if (keyResult !=null)
 					{
 						lVal = Convert.ToUInt64(keyResult); 
@@ -245,17 +245,17 @@ namespace Calbevex.IDConfigTool
 		/* Get appropriate String Value from the an HKEY (string) with a Value 
 		/* Name (String)
 		/****************************************************************************/
-		public   bool  GetKeyValueEx(ref string sValName, ref string sVal, 
+		public   bool  GetKeyValueEx(ref string sValKey, ref string sValName, 
 										ref string sValData, RegistryKey hive)
 		{
 			
 			bool ret_code = false;
-			RegistryKey colorKey = hive.OpenSubKey(sValName);
+			RegistryKey subKey = hive.OpenSubKey(sValKey);
 
-			if (colorKey !=null)
+			if (subKey !=null)
 			{
-				Object keyResult = colorKey.GetValue(sVal);
-				colorKey.Close();
+				Object keyResult = subKey.GetValue(sValName);
+				subKey.Close();
 				if (keyResult !=null)
 				{
 					sValData = (string)keyResult; 
@@ -276,17 +276,17 @@ namespace Calbevex.IDConfigTool
 		/* Get appropriate Numberic Value from the an HKEY (string) with a Value 
 		/* Name (String)
 		/****************************************************************************/
-		public bool  GetKeyValueEx(ref string sValName, ref string sVal, 
+		public bool  GetKeyValueEx(ref string sValKey, ref string sValName, 
 									ref ulong lValData, RegistryKey hive)
 		{
 			
 			bool ret_code = false;
-			RegistryKey colorKey = hive.OpenSubKey(sValName);
+			RegistryKey subKey = hive.OpenSubKey(sValKey);
 
-			if (colorKey !=null)
+			if (subKey !=null)
 			{
-				Object keyResult = colorKey.GetValue(sVal);
-				colorKey.Close();
+				Object keyResult = subKey.GetValue(sValName);
+				subKey.Close();
 				if (keyResult !=null)
 				{
 					lValData = Convert.ToUInt64(keyResult); 
@@ -317,11 +317,11 @@ namespace Calbevex.IDConfigTool
 
 			if (ret_code)
 			{
-				RegistryKey colorKey = hive.CreateSubKey(hKey);
-				if (colorKey !=null)
+				RegistryKey subKey = hive.CreateSubKey(hKey);
+				if (subKey !=null)
 				{
-					colorKey.SetValue(sValName, sVal);
-					colorKey.Close();
+					subKey.SetValue(sValName, sVal);
+					subKey.Close();
 					ret_code = true;
 				}
 				else
@@ -345,11 +345,11 @@ namespace Calbevex.IDConfigTool
 
 			if (ret_code)
 			{
-				RegistryKey colorKey = hive.CreateSubKey(hKey);
-				if (colorKey !=null)
+				RegistryKey subKey = hive.CreateSubKey(hKey);
+				if (subKey !=null)
 				{
-					colorKey.SetValue(sValName, lVal);
-					colorKey.Close();
+					subKey.SetValue(sValName, lVal);
+					subKey.Close();
 					ret_code = true;
 				}
 				else
@@ -364,17 +364,17 @@ namespace Calbevex.IDConfigTool
 		/* Set appropriate String Value from the an HKEY (string) with a Value 
 		/* Name (String)
 		/****************************************************************************/
-		public  bool  SetKeyValueEx(ref string  sValName, ref string sVal, 
+		public  bool  SetKeyValueEx(ref string  sValKey, ref string sValName, 
 										ref string  sValData, RegistryKey hive)
 		{
 			
 			bool ret_code = false;
-			RegistryKey colorKey = hive.CreateSubKey(sValName);
+			RegistryKey subKey = hive.CreateSubKey(sValKey);
 
-			if (colorKey !=null)
+			if (subKey !=null)
 			{
-				colorKey.SetValue(sVal, sValData); 
-				colorKey.Close();
+				subKey.SetValue(sValName, sValData); 
+				subKey.Close();
 				ret_code = true;
 			}
 			else
@@ -389,17 +389,17 @@ namespace Calbevex.IDConfigTool
 		/* Set appropriate Numeric Value from the an HKEY (string) with a Value 
 		/* Name (String)
 		/****************************************************************************/
-		public  bool  SetKeyValueEx(ref string sValName, ref string sVal, 
+		public  bool  SetKeyValueEx(ref string sValKey, ref string sValName, 
 										ref ulong lValData, RegistryKey hive)
 		{
 			
 			bool ret_code = false;
-			RegistryKey colorKey = hive.CreateSubKey(sValName);
+			RegistryKey subKey = hive.CreateSubKey(sValKey);
 
-			if (colorKey !=null)
+			if (subKey !=null)
 			{
-				colorKey.SetValue(sVal, lValData); 
-				colorKey.Close();
+				subKey.SetValue(sValName, lValData); 
+				subKey.Close();
 				ret_code = true;
 			}
 			else
@@ -422,9 +422,9 @@ namespace Calbevex.IDConfigTool
 			{
 				try
 				{
-					using (RegistryKey colorKey = hive.CreateSubKey(hKey))
+					using (RegistryKey subKey = hive.CreateSubKey(hKey))
 					{
-						colorKey.DeleteValue(sValName);
+						subKey.DeleteValue(sValName);
 					}
 					ret_code = true;
 				}
@@ -449,9 +449,9 @@ namespace Calbevex.IDConfigTool
 
 			try
 			{
-				using (RegistryKey colorKey = hive.CreateSubKey(sValKey))
+				using (RegistryKey subKey = hive.CreateSubKey(sValKey))
 				{
-					colorKey.DeleteValue(sValName);
+					subKey.DeleteValue(sValName);
 				}
 				ret_code = true;
 			}
