@@ -161,8 +161,8 @@ namespace Calbevex.IDWorks.BioServer
 
                     if (functionFound)
                     {
-                        PluginResult captureResult = plugin.LiveVerify(localConfiguration, biometricTemplate);
-                        switch (captureResult)
+                        PluginResult verifyResult = plugin.LiveVerify(localConfiguration, biometricTemplate);
+                        switch (verifyResult)
                         {
                             case PluginResult.BadConfigFile:       result = ResultCode.ConfigNotFound;  break;
                             case PluginResult.BadParameter:        result = ResultCode.Error;           break;
