@@ -568,11 +568,11 @@ namespace Calbevex.IDConfigTool
         {
             try
             {
-                System.Diagnostics.Process process1 = new System.Diagnostics.Process();
-                process1.StartInfo.UseShellExecute = true;
-                process1.StartInfo.Verb = EXPLORE;
-                process1.StartInfo.FileName = txtCurrentPath.Text;
-                process1.Start();
+                System.Diagnostics.Process process = new System.Diagnostics.Process();
+                process.StartInfo.UseShellExecute = true;
+                process.StartInfo.Verb = EXPLORE;
+                process.StartInfo.FileName = txtCurrentPath.Text;
+                process.Start();
             }
             catch
             {
