@@ -259,10 +259,6 @@ namespace Calbevex.IDWorks.BioServer
                 {
                     if (info.plugName == (string)lboxDevices.Items[newPluginIndex])
                     {
-                        //
-                        // Save the selected plugin information.
-                        //
-                        PluginInfo       plugin          = info;
                         lboxDevices.SelectedIndex        = newPluginIndex;
                         lboxConfigs.Items.Clear();
 
@@ -289,7 +285,7 @@ namespace Calbevex.IDWorks.BioServer
                             buttonDiagnostics.Enabled = false;
                         }
 
-                        buttonAdd.Enabled = plugin.enableCreate;
+                        buttonAdd.Enabled = info.enableCreate;
 
                         break;
                     }
@@ -460,10 +456,9 @@ namespace Calbevex.IDWorks.BioServer
                         PluginResult resultCode = dev.DeleteConfig(localConfigInfo);
                         if (PluginResult.Success == resultCode)
                         {
-                            string    tmp = localConfigInfo.configName;
                             if (1 == m_pluginList.DeleteConfig(localPluginInfo.plugName, localConfigInfo))
                             {
-                                lboxConfigs.Items.Remove(tmp);
+                                lboxConfigs.Items.Remove(localConfigInfo.configName);
                                 if (lboxConfigs.Items.Count > ndx)
                                     lboxConfigs.SelectedIndex = ndx;
                                 else

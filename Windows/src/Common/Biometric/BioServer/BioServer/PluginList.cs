@@ -58,8 +58,7 @@ namespace Calbevex.IDWorks.BioServer
                 
             if (m_isInitialized && m_validDocCount > 0)
             {
-                result = true;
-                return result;
+                return true;
             }
 
             m_isInitialized = true;
